@@ -42,14 +42,12 @@ namespace Backend.Tests
 			Assert.Equal(ModeOutput, t.Mode);
 			Assert.Null(t.Reader);
 			t.Writer.Write("one ");
-			t.Writer.Flush();
 			device.Close(t);
 			Assert.Null(t.Writer);
 
 			device.Open(t, ModeAppend);
 			Assert.Equal(ModeAppend, t.Mode);
 			t.Writer.Write("two");
-			t.Writer.Flush();
 			device.Close(t);
 
 			Assert.Equal("one two", File.ReadAllText(t.Filename));

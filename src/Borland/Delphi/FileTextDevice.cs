@@ -52,7 +52,8 @@ namespace Borland.Delphi
         }
 
         /// <summary>
-        /// Closes the underlying streams, then always clears both and marks the file closed.
+        /// Flushes the writer and closes the underlying streams, then always clears both and marks
+        /// the file closed.
         /// Calling Close on an already closed Text just resets the same state.
         /// </summary>
         public int Close(Text t)
@@ -63,6 +64,7 @@ namespace Borland.Delphi
             }
 
             if (t.Writer != null) {
+                t.Writer.Flush();
                 ((StreamWriter)t.Writer).BaseStream.Close();
             }
 
