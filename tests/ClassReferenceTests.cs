@@ -21,7 +21,7 @@ namespace Backend.Tests
 		public void MembersAreFoundByName()
 		{
 			Assert.True(FileTextDevice.InheritsFrom(Meta.Instance, Meta.Instance));
-			Assert.False(FileTextDevice.InheritsFrom(Meta.Instance, ERuntimeError.RuntimeErrorMetaClass.dg));
+			Assert.False(FileTextDevice.InheritsFrom(Meta.Instance, ERuntimeError.RuntimeErrorMetaClass.Instance));
 
 			MemberInfo open = FileTextDevice.MethodAddress(Meta.Instance, "Open");
 			Assert.Equal("Open", FileTextDevice.MethodName(Meta.Instance, open));

@@ -16,7 +16,7 @@ namespace Backend.Tests
 		public void RuntimeErrorsDeriveFromERuntimeError()
 		{
 			MetaClassBase parent = TObjectHelper.ClassParent(EDiskFull.DiskFullMetaClass.Instance);
-			Assert.Same(ERuntimeError.RuntimeErrorMetaClass.dg, parent);
+			Assert.Same(ERuntimeError.RuntimeErrorMetaClass.Instance, parent);
 			Assert.Same(parent, TObjectHelper.ClassParent(EInvalidInput.InvalidInputMetaClass.Instance));
 			Assert.Equal("ERuntimeError", TObjectHelper.ClassName(parent));
 			Assert.Null(TObjectHelper.ClassParent(EClassDelegatorError.ClassDelegatorErrorMetaClass.Instance));

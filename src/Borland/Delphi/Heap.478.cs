@@ -46,9 +46,9 @@ namespace Borland.Delphi
 					base()
 			{
 				base.FInstanceTypeHandle = typeof(EDiskFull).TypeHandle;
-				// The parent link is taken from ERuntimeError.RuntimeErrorMetaClass.dg, matching
+				// The parent link is taken from ERuntimeError.RuntimeErrorMetaClass.Instance, matching
 				// EDiskFull's derivation from ERuntimeError.
-				base.FClassParent = ERuntimeError.RuntimeErrorMetaClass.dg;
+				base.FClassParent = ERuntimeError.RuntimeErrorMetaClass.Instance;
 			}
 			static DiskFullMetaClass()
 			{
@@ -118,7 +118,7 @@ namespace Borland.Delphi
 				// Same pattern as EDiskFull: the type handle identifies EInvalidInput, and the
 				// parent comes from ERuntimeError's metaclass.
 				base.FInstanceTypeHandle = typeof(EInvalidInput).TypeHandle;
-				base.FClassParent = ERuntimeError.RuntimeErrorMetaClass.dg;
+				base.FClassParent = ERuntimeError.RuntimeErrorMetaClass.Instance;
 			}
 			static InvalidInputMetaClass()
 			{

@@ -28,13 +28,13 @@ namespace Borland.Delphi
 
 		/// <summary>
 		/// ERuntimeError derives directly from Exception, so its metaclass sets no FClassParent.
-		/// Its singleton is dg, which the derived metaclasses take as their parent.
+		/// Its singleton is Instance, which the derived metaclasses take as their parent.
 		/// </summary>
 		[CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 		public class RuntimeErrorMetaClass : MetaClassBase
 		{
-			public static RuntimeErrorMetaClass dg;
+			public static RuntimeErrorMetaClass Instance;
 			public RuntimeErrorMetaClass() : 
 					base()
 			{
@@ -42,7 +42,7 @@ namespace Borland.Delphi
 			}
 			static RuntimeErrorMetaClass()
 			{
-				dg = new RuntimeErrorMetaClass();
+				Instance = new RuntimeErrorMetaClass();
 				RuntimeHelpers.RunClassConstructor(typeof(ERuntimeError).TypeHandle);
 			}
 			// virtual constructors

@@ -20,7 +20,7 @@ namespace Borland.Delphi
 		}
 
 		/// <summary>
-		/// The singleton (Instance, or dg) of the metaclass nested in the object's class.
+		/// The singleton Instance of the metaclass nested in the object's class.
 		/// </summary>
 		public static MetaClassBase ClassType(object Self)
 		{
