@@ -90,8 +90,7 @@ namespace Global
 			/// </summary>
 			public virtual object CreateInstance()
 			{
-				object r2;
-				r2 = (object)(new TGlobal()); return r2; 
+				return new TGlobal();
 			}
 		}
 	}

@@ -145,8 +145,7 @@ namespace WebForm1
 			}
 			public virtual object CreateInstance()
 			{
-				object r2;
-				r2 = (object)(new TWebForm1()); return r2; 
+				return new TWebForm1();
 			}
 		}
 	}

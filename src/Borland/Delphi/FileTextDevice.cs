@@ -177,8 +177,7 @@ namespace Borland.Delphi
 
             public virtual object CreateInstance()
             {
-                object r1;
-                r1 = (object)(new FileTextDevice()); return r1;
+                return new FileTextDevice();
             }
         }
         #endregion generated

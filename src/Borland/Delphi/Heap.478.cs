@@ -60,18 +60,15 @@ namespace Borland.Delphi
 			// virtual constructors
 			public override System.Object CreateInstance()
 			{
-				object r1;
-				r1 = (object)(new EDiskFull()); return r1; 
+				return new EDiskFull();
 			}
 			public override System.Object CreateInstance(System.String message)
 			{
-				object r2;
-				r2 = (object)(new EDiskFull(message)); return r2; 
+				return new EDiskFull(message);
 			}
 			public override System.Object CreateInstance(System.String message,System.Exception innerException)
 			{
-				object r3;
-				r3 = (object)(new EDiskFull(message,innerException)); return r3; 
+				return new EDiskFull(message,innerException);
 			}
 		}
 	}
@@ -130,18 +127,15 @@ namespace Borland.Delphi
 			// virtual constructors
 			public override System.Object CreateInstance()
 			{
-				object r1;
-				r1 = (object)(new EInvalidInput()); return r1; 
+				return new EInvalidInput();
 			}
 			public override System.Object CreateInstance(System.String message)
 			{
-				object r2;
-				r2 = (object)(new EInvalidInput(message)); return r2; 
+				return new EInvalidInput(message);
 			}
 			public override System.Object CreateInstance(System.String message,System.Exception innerException)
 			{
-				object r3;
-				r3 = (object)(new EInvalidInput(message,innerException)); return r3; 
+				return new EInvalidInput(message,innerException);
 			}
 		}
 	}
@@ -199,20 +193,17 @@ namespace Borland.Delphi
 
 			public virtual object CreateInstance()
 			{
-				object r1;
-				r1 = (object)(new EClassDelegatorError()); return r1; 
+				return new EClassDelegatorError();
 			}
 
 			public virtual object CreateInstance(string message)
 			{
-				object r2;
-				r2 = (object)(new EClassDelegatorError(message)); return r2; 
+				return new EClassDelegatorError(message);
 			}
 
 			public virtual object CreateInstance(string message, Exception innerException)
 			{
-				object r3;
-				r3 = (object)(new EClassDelegatorError(message, innerException)); return r3; 
+				return new EClassDelegatorError(message, innerException);
 			}
 		}
 	}
