@@ -32,8 +32,8 @@ namespace WebForm1
 			int i;
 			int J;
 			int K;
-			System.Collections.Specialized.NameValueCollection D;
-			string[] A;
+			System.Collections.Specialized.NameValueCollection Collection;
+			string[] Keys;
 
 			// Every line below is written inside one code element, which is closed at the end of
 			// Page_Load.
@@ -58,12 +58,12 @@ namespace WebForm1
 			Response.Write(System.String.Format("HTTPMethod: {0} " + "<br>", HttpUtility.HtmlEncode(Request.HttpMethod)));
 
 			Response.Write("Headers:" + "<br>");
-			D = (System.Collections.Specialized.NameValueCollection)Request.Headers;
-			A = D.AllKeys;
+			Collection = Request.Headers;
+			Keys = Collection.AllKeys;
 			K = 0;
 			// J is the last key index. A null AllKeys counts as empty, giving J = -1, so the loop
 			// is skipped. With 3 keys J = 2.
-			J = (A != null? A.Length : 0) - (1);
+			J = (Keys != null? Keys.Length : 0) - 1;
 			if (J >= K)
 			{
 				i = K;
@@ -75,7 +75,7 @@ namespace WebForm1
 					// For a header sent more than once, the NameValueCollection indexer returns
 					// its values joined by commas. Names and values are HTML-encoded so that
 					// request text is not read as markup.
-					Response.Write(System.String.Format("    {0} : {1} " + "<br>", HttpUtility.HtmlEncode(A[i]), HttpUtility.HtmlEncode(Request.Headers[A[i]])));
+					Response.Write(System.String.Format("    {0} : {1} " + "<br>", HttpUtility.HtmlEncode(Keys[i]), HttpUtility.HtmlEncode(Request.Headers[Keys[i]])));
 					i++;
 				} while (i != J);
 			}
@@ -84,23 +84,23 @@ namespace WebForm1
 			Response.Write("Params:" + "<br>");
 			// Params merges query string, form, cookie and server variable values. The same key
 			// can therefore reflect several sources.
-			D = (System.Collections.Specialized.NameValueCollection)Request.Params;
-			A = D.AllKeys;
+			Collection = Request.Params;
+			Keys = Collection.AllKeys;
 			K = 0;
-			J = (A != null? A.Length : 0) - (1);
+			J = (Keys != null? Keys.Length : 0) - 1;
 			if (J >= K)
 			{
 				i = K;
 				J++;
 				do {
-					Response.Write(System.String.Format("    {0} : {1} " + "<br>", HttpUtility.HtmlEncode(A[i]), HttpUtility.HtmlEncode(Request.Params[A[i]])));
+					Response.Write(System.String.Format("    {0} : {1} " + "<br>", HttpUtility.HtmlEncode(Keys[i]), HttpUtility.HtmlEncode(Request.Params[Keys[i]])));
 					i++;
 				} while (i != J);
 			}
 
 			Response.Write("<br>");
 			Response.Write("ИНФОРМАЦИЯ О БРАУЗЕРЕ:" + "<br>");
-			Response.Write(System.String.Format("Type: {0}" + "<br>", HttpUtility.HtmlEncode(Request.Browser.@Type.ToString())));
+			Response.Write(System.String.Format("Type: {0}" + "<br>", HttpUtility.HtmlEncode(Request.Browser.Type.ToString())));
 			Response.Write(System.String.Format("Version: {0}" + "<br>", HttpUtility.HtmlEncode(Request.Browser.Version)));
 			Response.Write(System.String.Format("ClrVersion: {0}" + "<br>", Request.Browser.ClrVersion.ToString()));
 			Response.Write(System.String.Format("Platform: {0}" + "<br>", HttpUtility.HtmlEncode(Request.Browser.Platform)));
