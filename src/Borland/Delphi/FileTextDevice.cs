@@ -2,7 +2,6 @@ using System;
 using System.IO;
 namespace Borland.Delphi
 {
-	using System;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 
@@ -72,9 +71,8 @@ namespace Borland.Delphi
             t.Reader = null;
             t.Writer = null;
             t.Mode = ModeClosed;
-            int Result = 0;
 
-            return Result;
+            return 0;
         }
         
         public FileTextDevice() : base()
