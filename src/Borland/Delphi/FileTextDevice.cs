@@ -51,8 +51,8 @@ namespace Borland.Delphi
         }
 
         /// <summary>
-        /// Flushes the writer and closes the underlying streams, then always clears both and marks
-        /// the file closed.
+        /// Closes the writer, which flushes it first, and the reader's underlying stream, then always
+        /// clears both and marks the file closed.
         /// Calling Close on an already closed Text just resets the same state.
         /// </summary>
         public int Close(Text t)
@@ -63,8 +63,7 @@ namespace Borland.Delphi
             }
 
             if (t.Writer != null) {
-                t.Writer.Flush();
-                ((StreamWriter)t.Writer).BaseStream.Close();
+                t.Writer.Close();
             }
 
             // it's closed
